@@ -375,9 +375,8 @@ namespace Dornerex
 			}
 			else
 			{
-				// The message is given gf.AssignedDorneRexDir, not the path that failed to be
-				// created.
-				MessageBox.Show(gf.GetuiUserDefault(ui.DataFolderMissing_ErrorCreateFolder, gf.AssignedDorneRexDir));
+				// The message names the path that failed to be created.
+				MessageBox.Show(gf.GetuiUserDefault(ui.DataFolderMissing_ErrorCreateFolder, NewLocation));
 				return false;
 			}
 		}
