@@ -195,7 +195,8 @@ namespace Dornerex
             xmlDoc_Settings = new XmlDocument();
             try
             {
-                xmlDoc_Settings.Load(SettingsFile);
+                // Read as a plain file name; loading by URI would read backslashes as separators.
+                xmlDoc_Settings.LoadXml(File.ReadAllText(SettingsFile));
                 // A file that loads but has a different root is overwritten with an empty settings
                 // file when CreateFileIfNeeded is true, so its contents are lost.
                 if (xmlDoc_Settings.DocumentElement.Name == NODE_ROOT)
@@ -486,7 +487,7 @@ namespace Dornerex
             xmlDoc_InitialConfig = new XmlDocument();
             try
             {
-                xmlDoc_InitialConfig.Load(InitialConfigFile);
+                xmlDoc_InitialConfig.LoadXml(File.ReadAllText(InitialConfigFile));
                 if (xmlDoc_InitialConfig.DocumentElement.Name ==  NODE_ROOT)
                     return true;
 
