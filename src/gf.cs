@@ -290,6 +290,11 @@ namespace Dornerex
         #region Data folder and lyrics database
         public static string[] LyricSetNames = { "English", "Cantonese", "Mandarin", "CantoneseEnglish", "MandarinEnglish" };
 
+        /// <summary>
+        /// The folder of the program, which holds its lyric sets and language files.
+        /// </summary>
+        public static string ProgramDir = Path.GetDirectoryName(typeof(gf).Assembly.Location);
+
         public static string DataDir
         {
             get { return AppSettings.DataLocPath; }
@@ -362,7 +367,7 @@ namespace Dornerex
                 string SetFile = LyricSetNames[i] + ".txt";
                 try
                 {
-                    File.Copy(Path.Combine(Application.StartupPath, "Lyrics", SetFile), Path.Combine(LyricsDatabaseDir, SetFile), true);
+                    File.Copy(Path.Combine(ProgramDir, "Lyrics", SetFile), Path.Combine(LyricsDatabaseDir, SetFile), true);
                 }
                 catch (FileNotFoundException)
                 {
@@ -388,7 +393,7 @@ namespace Dornerex
         /// </summary>
         public static string LoadInterfaceLanguage()
         {
-            string LangDir = Path.Combine(Application.StartupPath, "SysLang");
+            string LangDir = Path.Combine(ProgramDir, "SysLang");
             string[] Files = Directory.Exists(LangDir) ? Directory.GetFiles(LangDir, "*.txt") : new string[0];
             Array.Sort(Files);
             string[,] List = new string[Files.Length + 1, 2];

@@ -27,6 +27,8 @@ namespace Dornerex.Tests
             gf.AppSettings.BuildSettingsFilePath(Dir);
             gf.AppSettings.ValidateSettingsFile(true);
             if (gf.UiDisplay.uiArray[1, 0] == null) gf.UiDisplay.InitAll();
+            // xunit runs a shadow copy of the program; its lyric sets stand in the test's folder
+            gf.ProgramDir = AppDomain.CurrentDomain.BaseDirectory;
             return Dir;
         }
 
