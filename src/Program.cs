@@ -53,12 +53,12 @@ namespace Dornerex
             EventHandler CheckAllGone = delegate
             {
                 foreach (Form Window in Windows)
-                    if (!Window.IsDisposed && Window.Visible) return;
+                    if (Window.Visible) return;
                 Context.ExitThread();
             };
-            foreach (Form Window in Windows)
+            foreach (Form Window in Windows.ToArray())
             {
-                Window.FormClosed += delegate { CheckAllGone(null, null); };
+                Window.FormClosed += delegate { Windows.Remove(Window); CheckAllGone(null, null); };
                 Window.VisibleChanged += delegate { if (!Window.Visible) CheckAllGone(null, null); };
                 Window.Show();
             }
