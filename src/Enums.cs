@@ -306,7 +306,6 @@ namespace Dornerex
         SocketServer_ErrorPortRange = 15901,
         SocketServer_ErrorNotValidPort = 15902,
         GlobalFunction_ErrorPortRange = 16022,
-        GlobalFunction_ErrorNotValidPort = 16023,
         GlobalFunction_DatabaseInstalled = 16028,
         GlobalFunction_DatabaseNotInstalled = 16030,
         GlobalFunction_DatabaseSetMissing = 16031,
