@@ -232,10 +232,10 @@ namespace Dornerex
         }
 
         /// <summary>
-        /// What the running servers stored for new connections, the Live Show server's first. The
-        /// next item and the reference data are the text they carried, the others whole messages.
+        /// The whole message the running servers stored for new connections, the Live Show
+        /// server's first.
         /// </summary>
-        public static string GetCachedXMLString(CachedXMLString InType)
+        static string StoredMessage(CachedXMLString InType)
         {
             foreach (SocketServer Server in new SocketServer[] { LiveShowServer, LyricsMonitorServer })
             {
@@ -248,16 +248,27 @@ namespace Dornerex
                     case CachedXMLString.NextItem: Stored = Server.NextItemData; break;
                     case CachedXMLString.ReferenceData: Stored = Server.SlideData; break;
                 }
-                if (Stored == "") continue;
-                if (InType == CachedXMLString.NextItem || InType == CachedXMLString.ReferenceData)
-                {
-                    SocketCommand sc = new SocketCommand();
-                    sc.LoadSocketHeader_FromXMLString(Stored);
-                    return sc.HeaderInfo.MessageData1;
-                }
-                return Stored;
+                if (Stored != "") return Stored;
             }
             return "";
+        }
+
+        static SocketCommand.SocketHeader StoredHeader(CachedXMLString InType)
+        {
+            SocketCommand sc = new SocketCommand();
+            sc.LoadSocketHeader_FromXMLString(StoredMessage(InType));
+            return sc.HeaderInfo;
+        }
+
+        /// <summary>
+        /// What the running servers stored for new connections. The next item and the reference
+        /// data are the text they carried, the others whole messages.
+        /// </summary>
+        public static string GetCachedXMLString(CachedXMLString InType)
+        {
+            if (InType == CachedXMLString.NextItem || InType == CachedXMLString.ReferenceData)
+                return StoredHeader(InType).MessageData1;
+            return StoredMessage(InType);
         }
 
         /// <summary>
@@ -265,11 +276,7 @@ namespace Dornerex
         /// </summary>
         public static int Item_GetCurrentSlideNumber()
         {
-            string Stored = LiveShowServer != null && LiveShowServer.SlideData != "" ? LiveShowServer.SlideData
-                : (LyricsMonitorServer != null ? LyricsMonitorServer.SlideData : "");
-            SocketCommand sc = new SocketCommand();
-            sc.LoadSocketHeader_FromXMLString(Stored);
-            return sc.HeaderInfo.CurSlideNo;
+            return StoredHeader(CachedXMLString.ReferenceData).CurSlideNo;
         }
 
         public static string SetRemoteClockDataString()
