@@ -277,7 +277,10 @@ namespace Dornerex
             return wantsval;
         }
 
-        public void SetValue(string InCategoryName, string InKeyName, string InKeyValue)
+        /// <summary>
+        /// Returns false when the value could not be saved.
+        /// </summary>
+        public bool SetValue(string InCategoryName, string InKeyName, string InKeyValue)
         {
             // Note the keyvalue should be converted to string before calling this method
             try
@@ -323,9 +326,11 @@ namespace Dornerex
                 // save the xml file
                 // use try to handle out of memory error
                 SettingsXML.Save(SettingsFile);
+                return true;
             }
             catch
             {
+                return false;
             }
         }
 
@@ -346,6 +351,7 @@ namespace Dornerex
                     string[] str3;
                     string str4, str5;
                     RegistryKey sk2;
+                    bool AllSaved = true;
                     int i;
                     for (i = 0; i <= sk1.SubKeyCount - 1; i++)
                     {
@@ -439,11 +445,15 @@ namespace Dornerex
                                 && str3[j] != "DualMonitorOptionCustomHeight"
                                 && str3[j] != "LyricsMonitorOptionCustomHeight"
                                 && str3[j] != "RegistrationUser")
-                                SetValue(str1[i], str4, str5);
+                                AllSaved = SetValue(str1[i], str4, str5) && AllSaved;
                         }
+                        sk2.Close();
                     }
+                    sk1.Close();
 
-                    // Delete the registry folder contents afterwards whether we did or did not find anything
+                    // Delete the registry folder contents afterwards whether we did or did not find
+                    // anything, but only once every value has been saved
+                    if (AllSaved)
                     try {
                         sk1 = Registry.CurrentUser.OpenSubKey("Software", true);
                         sk1.DeleteSubKeyTree("DorneRex");

@@ -365,6 +365,7 @@ namespace Dornerex
 
 			if (FolderDialog.ShowDialog() == DialogResult.OK)
 				tbLocation.Text = FolderDialog.SelectedPath;
+			FolderDialog.Dispose();
 		}
 
 		private bool CreateFolder(string NewLocation)

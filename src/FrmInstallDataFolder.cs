@@ -98,6 +98,7 @@ namespace Dornerex
             {
                 tbLocation.Text = folderDialog.SelectedPath;
             }
+            folderDialog.Dispose();
         }
 
         /// <summary>

@@ -329,9 +329,9 @@ namespace Dornerex
 
 		private void btnClearQuickMessage_Click(object sender, EventArgs e)
 		{
-			// Keeps the text before clearing so Undo Clear can put it back; only the last cleared
-			// text is kept.
-			ClearedQuickMessage = tbQuickMessage.Text;
+			// Keeps the text before clearing so Undo Clear can put it back; only the last non-blank
+			// cleared text is kept.
+			if (gf.Trim(tbQuickMessage.Text) != "") ClearedQuickMessage = tbQuickMessage.Text;
 			tbQuickMessage.Text = "";
 			gf.QuickMessageDetails = "";
 		}

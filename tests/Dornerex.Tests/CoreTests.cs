@@ -1,5 +1,6 @@
 using System.IO;
 using System.Text;
+using Microsoft.Win32;
 using Xunit;
 
 namespace Dornerex.Tests
@@ -58,6 +59,23 @@ namespace Dornerex.Tests
             Fresh.SettingsFile = gf.AppSettings.SettingsFile;
             Assert.Equal("9801", Fresh.GetValue("Netcast", "LMPort"));
             Assert.Equal("", Fresh.GetValue("Netcast", "Missing"));
+        }
+
+        [Fact]
+        public void RegistrySettingsAreDeletedOnlyOnceAllAreSaved()
+        {
+            TestHelpers.NewDataFolder();
+            RegistryKey Key = Registry.CurrentUser.CreateSubKey("Software\\DorneRex\\options");
+            Key.SetValue("Language", "SysLang\\test");
+            Key.SetValue("not an element name", "x");
+            gf.AppSettings.ConvertRegistry();
+            Assert.NotNull(Registry.CurrentUser.OpenSubKey("Software\\DorneRex"));
+
+            Key.DeleteValue("not an element name");
+            Key.Close();
+            gf.AppSettings.ConvertRegistry();
+            Assert.Null(Registry.CurrentUser.OpenSubKey("Software\\DorneRex"));
+            Assert.Equal("SysLang\\test", gf.AppSettings.GetValue("Options", "Language"));
         }
     }
 }
