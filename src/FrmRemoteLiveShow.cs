@@ -108,6 +108,9 @@ namespace Dornerex
 		private string LyricsChatMessage = "";
 		private string CurSlideNumber = "";
         private int CurTransition = 0;
+		// The socket thread and the UI thread both change gf.RemoteLiveItem and the reference
+		// message; each does so only while holding this lock.
+		private object LiveItemLock = new object();
 
 		/// <summary>
 		/// Applies at most one pending change per 500 ms tick, in this priority order. Lower flags
@@ -222,30 +225,34 @@ namespace Dornerex
 
 		public void Remote_SlideChanged(string InData)
 		{
-            gf.ExtractRemoteSlideReferenceData(ref gf.RemoteLiveItem, InData, ref ReferenceMessageString);
-            gf.AssignSlideTransition(ref gf.RemoteLiveItem, CurTransition);
-            SlideChanged = true;
+			lock (LiveItemLock) {
+				gf.ExtractRemoteSlideReferenceData(ref gf.RemoteLiveItem, InData, ref ReferenceMessageString);
+				gf.AssignSlideTransition(ref gf.RemoteLiveItem, CurTransition);
+				SlideChanged = true;
+			}
 		}
 
 		private void Apply_SlideChanged()
 		{
-            Apply_LiveShowStatus();
-			gf.RemoteLiveItem.TotalItems = TotalItemsOnWorshipList;
-			// Slide numbers of 0 or below from the header keep the current slide.
-			if (gf.StringToInt(CurSlideNumber) > 0)
-				gf.RemoteLiveItem.CurSlide = gf.StringToInt(CurSlideNumber);
-			// A slide is drawn only for the item this window last loaded. Otherwise the server is
-			// asked to resend the current item, and its ItemChanged reply brings the IDs back in
-			// step.
-			if (CurrentRemoteItemID == NewRemoteItemID) {
-                gf.RemoteLiveItem.MessagesFormat.ReferenceMessageString = ReferenceMessageString;
-				// A non-empty reference message is passed so the slide shows it, and both copies
-				// are cleared after drawing so it appears only once.
-				gf.ShowDBSlide(ref gf.RemoteLiveItem, ref LiveShowScreen, ReferenceMessageString != "" ? true : false, ImageTransitionControl.TransitionAction.AsStored, false, gf.RemoteLiveShowDisplayPanel);
-				ReferenceMessageString = "";
-                gf.RemoteLiveItem.MessagesFormat.ReferenceMessageString = "";
-			} else {
-				SendMsg(SocketCommandType.ToServer_RefreshCurrentItem, 1, "");
+			lock (LiveItemLock) {
+				Apply_LiveShowStatus();
+				gf.RemoteLiveItem.TotalItems = TotalItemsOnWorshipList;
+				// Slide numbers of 0 or below from the header keep the current slide.
+				if (gf.StringToInt(CurSlideNumber) > 0)
+					gf.RemoteLiveItem.CurSlide = gf.StringToInt(CurSlideNumber);
+				// A slide is drawn only for the item this window last loaded. Otherwise the server is
+				// asked to resend the current item, and its ItemChanged reply brings the IDs back in
+				// step.
+				if (CurrentRemoteItemID == NewRemoteItemID) {
+				    gf.RemoteLiveItem.MessagesFormat.ReferenceMessageString = ReferenceMessageString;
+					// A non-empty reference message is passed so the slide shows it, and both copies
+					// are cleared after drawing so it appears only once.
+					gf.ShowDBSlide(ref gf.RemoteLiveItem, ref LiveShowScreen, ReferenceMessageString != "" ? true : false, ImageTransitionControl.TransitionAction.AsStored, false, gf.RemoteLiveShowDisplayPanel);
+					ReferenceMessageString = "";
+				    gf.RemoteLiveItem.MessagesFormat.ReferenceMessageString = "";
+				} else {
+					SendMsg(SocketCommandType.ToServer_RefreshCurrentItem, 1, "");
+				}
 			}
 		}
 
@@ -253,9 +260,11 @@ namespace Dornerex
 		{
 			// The raw data is stored first. ExtractRemoteSlideReferenceData may then replace it
 			// through the ref parameter.
-			ReferenceMessageString = InData;
-            gf.ExtractRemoteSlideReferenceData(ref gf.RemoteLiveItem, InData, ref ReferenceMessageString);
-			SlideChanged = true;
+			lock (LiveItemLock) {
+				ReferenceMessageString = InData;
+				gf.ExtractRemoteSlideReferenceData(ref gf.RemoteLiveItem, InData, ref ReferenceMessageString);
+				SlideChanged = true;
+			}
 		}
 
 		public void Remote_StopReferenceAlert(string InData)
@@ -347,13 +356,15 @@ namespace Dornerex
 		/// </summary>
 		private void LoadItemForDisplay()
 		{
-			gf.LoadItemFrom_XMLString(NewLyricsAndNotationsStream, ref gf.RemoteLiveItem);
-			gf.FormatTextForRemoteLiveShow(LiveShowScreen, ref gf.RemoteLiveItem);
-            gf.ExtractRemoteSlideReferenceData(ref gf.RemoteLiveItem, gf.RemoteLiveItem.MessagesFormat.ReferenceMessageString, ref ReferenceMessageString);
-            gf.AssignSlideTransition(ref gf.RemoteLiveItem, CurTransition);
-            gf.RemoteLiveItem.CurSlide = gf.StringToInt(CurSlideNumber);
-			CurrentRemoteItemID = NewRemoteItemID;
-			SlideChanged = true;
+			lock (LiveItemLock) {
+				gf.LoadItemFrom_XMLString(NewLyricsAndNotationsStream, ref gf.RemoteLiveItem);
+				gf.FormatTextForRemoteLiveShow(LiveShowScreen, ref gf.RemoteLiveItem);
+				gf.ExtractRemoteSlideReferenceData(ref gf.RemoteLiveItem, gf.RemoteLiveItem.MessagesFormat.ReferenceMessageString, ref ReferenceMessageString);
+				gf.AssignSlideTransition(ref gf.RemoteLiveItem, CurTransition);
+				gf.RemoteLiveItem.CurSlide = gf.StringToInt(CurSlideNumber);
+				CurrentRemoteItemID = NewRemoteItemID;
+				SlideChanged = true;
+			}
 			SendMsg(SocketCommandType.ToServer_ConfirmRemoteItemID, 1, CurrentRemoteItemID.ToString());
 		}
 
@@ -365,7 +376,8 @@ namespace Dornerex
 
 		private void Apply_SimpleText()
 		{
-			gf.LoadSimpleItem(ref LiveShowScreen, ref gf.RemoteLiveItem, SimpleText, gf.RemoteLiveShowDisplayPanel, DefaultFormatString, DefaultImageBackground);
+			lock (LiveItemLock)
+				gf.LoadSimpleItem(ref LiveShowScreen, ref gf.RemoteLiveItem, SimpleText, gf.RemoteLiveShowDisplayPanel, DefaultFormatString, DefaultImageBackground);
 		}
 
 		private void FrmRemoteLiveShow_VisibleChanged(System.Object sender, System.EventArgs e)
@@ -392,7 +404,7 @@ namespace Dornerex
 
 		private void FrmRemoteLiveShow_FormClosing(System.Object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-			SendRemoteScreenClosingMessage();
+			DisconnectNetcast();
 		}
 
         private void ResizeMainDisplay()
@@ -443,11 +455,13 @@ namespace Dornerex
                 if (gf.ValidatePortNumber(gf.RemoteLSPort) < 1)
                     return;
                 // An existing connection is told this screen is closing before a new socket
-                // replaces it. The old socket is not closed here.
+                // replaces it, and the old socket is closed.
                 if (ConnectStatus())
                 {
                     SendRemoteScreenClosingMessage();
                 }
+                if (receive_clientSocket != null)
+                    receive_clientSocket.Close();
 
                 receive_clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream,ProtocolType.Tcp);
                 IPAddress ip = gf.ValidateIP(gf.RemoteLSIP);
@@ -494,7 +508,7 @@ namespace Dornerex
             public Socket thisSocket;
             public byte[] dataBuffer = new byte[4096];
             public string CompleteReceivedString = "";
-
+            public Decoder dataDecoder = Encoding.UTF8.GetDecoder(); // keeps a character split across two reads
         }
 
         public SocketPacket s1;
@@ -544,13 +558,17 @@ namespace Dornerex
             try
             {
                 SocketPacket theSockId = (SocketPacket)asyn.AsyncState;
-                // EndReceive returns 0 when the peer closes. An empty string then reaches the
-                // parser and receiving is posted again.
+                // EndReceive returns 0 when the peer closes, and the socket is then closed.
                 int iRx = theSockId.thisSocket.EndReceive(asyn);
+                if (iRx == 0)
+                {
+                    theSockId.thisSocket.Close();
+                    return;
+                }
 
-                // Each 4096-byte read is decoded on its own, so a multi-byte UTF-8 character split
-                // across two reads decodes wrongly at the boundary.
-                string getstuff = Encoding.UTF8.GetString(theSockId.dataBuffer, 0, iRx);
+                // The packet's decoder keeps a multi-byte UTF-8 character split across two reads.
+                char[] chars = new char[iRx];
+                string getstuff = new string(chars, 0, theSockId.dataDecoder.GetChars(theSockId.dataBuffer, 0, iRx, chars, 0));
 
                 string AA = theSockId.CompleteReceivedString;
                 bool KeepOn = ExtractReceivedStrings(ref AA, getstuff);

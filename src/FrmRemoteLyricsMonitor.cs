@@ -559,8 +559,10 @@ Fill;
             }
         }
         public void Remote_ChatMessage(string InMessage) {
-            if (NewChatIndex < 99) NewChatIndex++; else NewChatIndex = 0;
-            ChatArrayMessages[NewChatIndex] = InMessage;
+            // The slot is written before its index is published to the chat poll.
+            int Index = (NewChatIndex < 99) ? NewChatIndex + 1 : 0;
+            ChatArrayMessages[Index] = InMessage;
+            NewChatIndex = Index;
         }
         private void Apply_NewMessage(int InIndex){
             try {
@@ -801,6 +803,7 @@ Fill;
 
         private void FrmRemoteLyricsMonitor_FormClosing(object sender, FormClosingEventArgs e){
             SavePositions();
+            DisconnectNetcast();
         }
 
         private void ResizeMainDisplay() {
@@ -839,7 +842,8 @@ Fill;
         }
         private void ItemKeyPressed(gf.SongSettings InItem, Keys KeyCode) {
             gf.ReMapKeyBoard(ref KeyCode);
-            if (KeyCode == Keys.Escape || KeyCode == Keys.Subtract || KeyCode == Keys.OemMinus || KeyCode == Keys.F12) {
+            // A minus typed into the chat box is text, not the close key.
+            if (KeyCode == Keys.Escape || ((KeyCode == Keys.Subtract || KeyCode == Keys.OemMinus) && ActiveControl != textBoxChat) || KeyCode == Keys.F12) {
                 Remote_CloseScreen();
             } else if (KeyCode == Keys.F1) {
                 ConnectToNetcast();
@@ -863,6 +867,7 @@ Fill;
                 if (ConnectStatus()) {
                     SendRemoteScreenClosingMessage();
                 }
+                if (receive_clientSocket != null) receive_clientSocket.Close();
 
                 receive_clientSocket = new System.Net.Sockets.Socket(System.Net.Sockets.AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp);
                 IPAddress ipAdd = gf.ValidateIP(gf.RemoteLMIP);
@@ -905,6 +910,7 @@ Fill;
             public Socket thisSocket;
             public byte[] dataBuffer = new byte[4096];
             public string CompleteReceivedString = "";
+            public Decoder dataDecoder = Encoding.UTF8.GetDecoder(); // keeps a character split across two reads
             public SocketPacket(){
 
             }
@@ -931,7 +937,12 @@ Fill;
             try {
                 SocketPacket theSockId = (SocketPacket)asyn.AsyncState;
                 int iRx = theSockId.thisSocket.EndReceive(asyn);
-                string szData = System.Text.Encoding.UTF8.GetString(theSockId.dataBuffer, 0, iRx);
+                if (iRx == 0) { //the server closed the connection
+                    theSockId.thisSocket.Close();
+                    return;
+                }
+                char[] chars = new char[iRx];
+                string szData = new string(chars, 0, theSockId.dataDecoder.GetChars(theSockId.dataBuffer, 0, iRx, chars, 0));
                 string tmp = theSockId.CompleteReceivedString;
                 bool Process = ExtractReceivedStrings(ref tmp, szData);
                 theSockId.CompleteReceivedString = tmp;

@@ -33,7 +33,7 @@ namespace Dornerex
             LMUpDownFontSize.Value = (gf.LMMainFontSize < 8) || (gf.LMMainFontSize > 100) ? 40 : gf.LMMainFontSize;
             // The factor is stored as a fraction and shown as a percentage: 0.75 shows as 75.
             // Anything outside 20..200 percent, the control's range, falls back to 75.
-            LMNotationsUpDownFontSize.Value = ((double)(gf.LMNotationFontFactor * 100) >= 20) && ((double)(gf.LMNotationFontFactor * 100) <= 200) ? (int)(gf.LMNotationFontFactor * 100) : 75;
+            LMNotationsUpDownFontSize.Value = ((double)(gf.LMNotationFontFactor * 100) >= 20) && ((double)(gf.LMNotationFontFactor * 100) <= 200) ? (int)Math.Round(gf.LMNotationFontFactor * 100) : 75;
             LM_ShowNotations.Checked = gf.LMShowNotations;
             LM_Bold.Checked = gf.LMFontBold;
             LM_Italic.Checked = gf.LMFontItalic;

@@ -244,6 +244,8 @@ namespace Dornerex
             }
             catch
             {
+                // the packer above then returns "" rather than a message with fields missing
+                throw;
             }
         }
 

@@ -207,8 +207,7 @@ namespace Dornerex
 					SendMsg(SocketCommandType.ToClient_ServerRefusedConnection, workerSocket, TempMsg);
 					
 					System.Threading.Thread.Sleep ( 4 * 1000 );
-					
-					
+					workerSocket.Close();
 				}
 
 				else
@@ -228,7 +227,10 @@ namespace Dornerex
 			
 			catch(SocketException se) 
 			{
-				ShowErrorMessage(se.Message);					
+				ShowErrorMessage(se.Message);
+				// one failed accept does not stop the server accepting other clients
+				try { if ( ServerRunning ) m_mainSocket.BeginAccept (new AsyncCallback (OnClientConnect), null); }
+				catch {}
 			}
 		}
 
@@ -264,6 +266,7 @@ namespace Dornerex
 			public SocketCommandConnectStatus thisconnectstatus;
 			public System.Net.IPAddress thisclientIP;
 			public byte[] dataBuffer = new byte[1024];
+			public Decoder dataDecoder = Encoding.UTF8.GetDecoder();  // keeps a character split across two reads
 			public bool MessageBeingSent = false;
 			public DateTime Log_RequestTimeStamp = new DateTime();
 			public int NumberOfRequests = 0;
@@ -289,7 +292,15 @@ namespace Dornerex
 			{
 				SocketPacket theSockId = (SocketPacket)asyn.AsyncState ;
 				int iRx  = theSockId.thisSocket.EndReceive (asyn);
-				string szData = System.Text.Encoding.UTF8.GetString (theSockId.dataBuffer, 0, iRx);
+				if ( iRx == 0 )
+				{
+					// the client closed its connection
+					RemoveClient( theSockId.thisclientNumber-1 );
+					theSockId.thisSocket.Close();
+					return;
+				}
+				char[] chars = new char[iRx];
+				string szData = new string(chars, 0, theSockId.dataDecoder.GetChars(theSockId.dataBuffer, 0, iRx, chars, 0));
 
 				int StartPosition	= szData.IndexOf("<?xml");
 				int EndPosition		= szData.IndexOf("</DorneRex>");
@@ -338,6 +349,15 @@ namespace Dornerex
 						// no end tag (probably split across two messages.)
 						theSockId.CompleteReceivedString = theSockId.CompleteReceivedString + szData ;	
 					}
+				}
+
+				// one read can hold several messages: process each complete one left over
+				while ( MessageContinues && theSockId.CompleteReceivedString.IndexOf("</DorneRex>") >= 0 )
+				{
+					EndPosition = theSockId.CompleteReceivedString.IndexOf("</DorneRex>") + "</DorneRex>".Length;
+					CompleteData = theSockId.CompleteReceivedString.Substring(0, EndPosition);
+					theSockId.CompleteReceivedString = theSockId.CompleteReceivedString.Substring(EndPosition);
+					MessageContinues = ProcessReceivedString(CompleteData, ref theSockId);
 				}
 
 
@@ -441,13 +461,16 @@ namespace Dornerex
 							// password ok so allow client to connect
                             // ----------------
 
-							Interlocked.Increment ( ref m_clientCount );
-							theSockId.thisclientNumber = m_clientCount;
+							lock ( m_workerSocketList.SyncRoot )  // one client at a time takes its number, slot and name
+							{
+								Interlocked.Increment ( ref m_clientCount );
+								theSockId.thisclientNumber = m_clientCount;
 
-							m_workerSocketList.Add(theSockId.thisSocket);
+								m_workerSocketList.Add(theSockId.thisSocket);
 
-							ClientNetcastID[theSockId.thisclientNumber,0] = "";  // don't use this for stand alone players
-							ClientNetcastID[theSockId.thisclientNumber,1] = ValidateClientID(ClientID, theSockId.thisclientNumber);
+								ClientNetcastID[theSockId.thisclientNumber,0] = "";  // don't use this for stand alone players
+								ClientNetcastID[theSockId.thisclientNumber,1] = ValidateClientID(ClientID, theSockId.thisclientNumber);
+							}
 							ClientNetcastID[theSockId.thisclientNumber,2] = theSockId.thisSocket.RemoteEndPoint.ToString();
 
 							// confirm connection is accepted with welcome message
@@ -467,7 +490,7 @@ namespace Dornerex
 							SendMsg(SocketCommandType.ToClient_ServerRefusedConnection, theSockId.thisSocket, TempMsg);
 
 							Thread.Sleep ( 4 * 1000 );
-							
+							theSockId.thisSocket.Close();
 							Result = false;
 						}
 
@@ -599,6 +622,10 @@ namespace Dornerex
 			
 			try
 			{
+				for ( int i = 0; i < m_workerSocketList.Count; i++ )
+				{
+					if ( m_workerSocketList[i] != null ) ((Socket)m_workerSocketList[i]).Close();
+				}
 				m_workerSocketList.Clear();
 				InitClientNetcastID();
 			}
@@ -639,6 +666,7 @@ namespace Dornerex
 				{
 					ClientCountValue++;
 					ReturnValue = BaseValue + ClientCountValue.ToString();
+					i = -1;  // check the new name against every client again
 				}
 			}
 
@@ -685,7 +713,7 @@ namespace Dornerex
 				{
 					if  (workerSocket.Connected)
 					{
-						networkStream  = new System.Net.Sockets.NetworkStream(workerSocket);
+						System.Net.Sockets.NetworkStream networkStream = new System.Net.Sockets.NetworkStream(workerSocket);
 						System.IO.StreamWriter  streamWriter      = new System.IO.StreamWriter((System.IO.Stream)networkStream);
 						streamWriter.Write(msg);
 						streamWriter.Flush(); 
@@ -775,7 +803,7 @@ namespace Dornerex
 
 								if  (workerSocket != null )
 								{
-									networkStream  = new System.Net.Sockets.NetworkStream(workerSocket);
+									System.Net.Sockets.NetworkStream networkStream = new System.Net.Sockets.NetworkStream(workerSocket);
 									System.IO.StreamWriter  streamWriter      = new System.IO.StreamWriter((System.IO.Stream)networkStream);
 									streamWriter.Write(msg);
 									streamWriter.Flush(); 
@@ -816,7 +844,7 @@ namespace Dornerex
 
 						if  (workerSocket != null )
 						{
-							networkStream  = new System.Net.Sockets.NetworkStream(workerSocket);
+							System.Net.Sockets.NetworkStream networkStream = new System.Net.Sockets.NetworkStream(workerSocket);
 							System.IO.StreamWriter  streamWriter      = new System.IO.StreamWriter((System.IO.Stream)networkStream);
 							streamWriter.Write(msg);
 							streamWriter.Flush();
@@ -926,6 +954,7 @@ namespace Dornerex
 			{
 				if ( m_workerSocketList.Count > 0 )
 				{
+					if ( m_workerSocketList[ArrayIndex] != null ) ((Socket)m_workerSocketList[ArrayIndex]).Close();
 					m_workerSocketList[ArrayIndex] = null;
 					ClientNetcastID[ArrayIndex+1,0] = "";
 					ClientNetcastID[ArrayIndex+1,1] = "";

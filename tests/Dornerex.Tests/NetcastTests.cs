@@ -77,6 +77,20 @@ namespace Dornerex.Tests
                     Assert.Equal("Ann> Ready", Ann.NextOf(SocketCommandType.ToClient_NewChatMessage).MessageData1);
                     Assert.Equal("Ann> Ready", Ben.NextOf(SocketCommandType.ToClient_NewChatMessage).MessageData1);
                     Assert.Contains("Ann> Ready", gf.NetcastChatHistory.ToString());
+
+                    // two messages in one write, then one long enough to split its characters across reads
+                    SocketCommand sc = new SocketCommand();
+                    Ann.Send(sc.Command_ToCompleteXMLString(SocketCommandType.ToServer_NewChatMessage, 1, "Ann> One") +
+                        sc.Command_ToCompleteXMLString(SocketCommandType.ToServer_NewChatMessage, 1, "Ann> Two"));
+                    string Long = "Ann> " + new string('\u4e3b', 2000);
+                    Ann.Send(SocketCommandType.ToServer_NewChatMessage, Long);
+                    Assert.Equal("Ann> One", Ben.NextOf(SocketCommandType.ToClient_NewChatMessage).MessageData1);
+                    Assert.Equal("Ann> Two", Ben.NextOf(SocketCommandType.ToClient_NewChatMessage).MessageData1);
+                    Assert.Equal(Long, Ben.NextOf(SocketCommandType.ToClient_NewChatMessage).MessageData1);
+
+                    ListView Clients = new ListView();
+                    Ben.Dispose();
+                    Assert.True(TestHelpers.WaitFor(() => gf.NetcastLiveClientCount(gf.NetcastService.LyricsMonitor, ref Clients) == 1));
                 }
             }
             finally

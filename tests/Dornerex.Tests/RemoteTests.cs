@@ -81,12 +81,45 @@ namespace Dornerex.Tests
                     Assert.True(TestHelpers.WaitFor(() => Array.Exists(Chat, m => m != null && m.Contains("Welcome Client Ann"))));
                     Call(Monitor, "SendChatMessage", "Ready");
                     Assert.True(TestHelpers.WaitFor(() => Array.IndexOf(Chat, "Ann> Ready") >= 0));
+                    // long enough to split its characters across the monitor's reads
+                    string Long = new string('\u4e3b', 3000);
+                    Call(Monitor, "SendChatMessage", Long);
+                    Assert.True(TestHelpers.WaitFor(() => Array.IndexOf(Chat, "Ann> " + Long) >= 0));
+
+                    gf.StopNetcast(gf.NetcastService.LyricsMonitor);
+                    Assert.True(TestHelpers.WaitFor(() => Array.Exists(Chat, m => m != null && m.Contains("Not Connected"))));
+                    Assert.True(TestHelpers.WaitFor(() => !Monitor.receive_clientSocket.Connected));
                     Call(Monitor, "DisconnectNetcast");
                 }
             }
             finally
             {
                 gf.StopNetcast(gf.NetcastService.LyricsMonitor);
+            }
+        }
+
+        [Fact]
+        public void MinusTypedInTheChatBoxDoesNotCloseTheMonitor()
+        {
+            TestHelpers.NewDataFolder();
+            Timer CloseSettings = new Timer { Interval = 200 };
+            CloseSettings.Tick += (s, e) =>
+            {
+                Form Dialog = Application.OpenForms["FrmRemoteLyricsMonitorSettings"];
+                if (Dialog != null) Dialog.DialogResult = DialogResult.Cancel;
+            };
+            CloseSettings.Start();
+            using (FrmRemoteLyricsMonitor Monitor = new FrmRemoteLyricsMonitor())
+            {
+                Monitor.Show();
+                CloseSettings.Stop();
+                TextBox Chat = (TextBox)Field(Monitor, "textBoxChat");
+                Monitor.ActiveControl = Chat;
+                Call(Monitor, "ItemKeyPressed", gf.LyricsItem, Keys.OemMinus);
+                Assert.True(Monitor.Visible);
+                Monitor.ActiveControl = (Control)Field(Monitor, "CapoUpDown");
+                Call(Monitor, "ItemKeyPressed", gf.LyricsItem, Keys.OemMinus);
+                Assert.False(Monitor.Visible);
             }
         }
 
@@ -121,7 +154,9 @@ namespace Dornerex.Tests
             gf.ShowRunning = true;
             try
             {
-                string Current = Packet(SocketCommandType.ToClient_ItemChanged, "", Item);
+                // a slide long enough to split its characters across the window's reads
+                string Long = new string('\u4e3b', 3000);
+                string Current = Packet(SocketCommandType.ToClient_ItemChanged, "", Item.Replace("</Item>", "<Slide>" + Long + "</Slide></Item>"));
                 SocketServer Server = (SocketServer)typeof(gf).GetField("LiveShowServer", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
                 Server.SendMsg(SocketCommandType.ToClient_ItemChanged, 0, Current);
                 Assert.True(TestHelpers.WaitFor(() => gf.GetCachedXMLString(gf.CachedXMLString.CurrentItem) == Current));
@@ -132,6 +167,7 @@ namespace Dornerex.Tests
                     Call(Show, "LoadItemForDisplay");
                     Assert.Equal("Amazing Grace", gf.RemoteLiveItem.Title);
                     Assert.Equal(1, gf.RemoteLiveItem.CurSlide);
+                    Assert.Equal(Long, gf.RemoteLiveItem.Slides[2]);
                     Call(Show, "DisconnectNetcast");
                 }
             }

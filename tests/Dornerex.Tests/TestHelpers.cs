@@ -60,6 +60,7 @@ namespace Dornerex.Tests
     {
         TcpClient Client = new TcpClient();
         string Pending = "";
+        Decoder Utf8 = Encoding.UTF8.GetDecoder();
         public List<SocketCommand.SocketHeader> Received = new List<SocketCommand.SocketHeader>();
 
         public NetcastClient(int Port)
@@ -75,7 +76,8 @@ namespace Dornerex.Tests
             {
                 int Count = Client.GetStream().Read(Buffer, 0, Buffer.Length);
                 if (Count <= 0) return null;
-                Pending += Encoding.UTF8.GetString(Buffer, 0, Count);
+                char[] Chars = new char[Count];
+                Pending += new string(Chars, 0, Utf8.GetChars(Buffer, 0, Count, Chars, 0));
             }
             int End = Pending.IndexOf(SocketCommand.EOF) + SocketCommand.EOF.Length;
             SocketCommand sc = new SocketCommand();
@@ -95,7 +97,12 @@ namespace Dornerex.Tests
 
         public void Send(SocketCommandType Type, string Data)
         {
-            byte[] Bytes = Encoding.UTF8.GetBytes(new SocketCommand().Command_ToCompleteXMLString(Type, 1, Data));
+            Send(new SocketCommand().Command_ToCompleteXMLString(Type, 1, Data));
+        }
+
+        public void Send(string Messages)
+        {
+            byte[] Bytes = Encoding.UTF8.GetBytes(Messages);
             Client.GetStream().Write(Bytes, 0, Bytes.Length);
         }
 
