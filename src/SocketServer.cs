@@ -712,6 +712,7 @@ namespace Dornerex
 				if  (workerSocket != null )
 				{
 					if  (workerSocket.Connected)
+					lock ( workerSocket )  // one message at a time goes out on a socket
 					{
 						System.Net.Sockets.NetworkStream networkStream = new System.Net.Sockets.NetworkStream(workerSocket);
 						System.IO.StreamWriter  streamWriter      = new System.IO.StreamWriter((System.IO.Stream)networkStream);
@@ -802,6 +803,7 @@ namespace Dornerex
 								workerSocket = (Socket)m_workerSocketList[ i ];
 
 								if  (workerSocket != null )
+								lock ( workerSocket )  // one message at a time goes out on a socket
 								{
 									System.Net.Sockets.NetworkStream networkStream = new System.Net.Sockets.NetworkStream(workerSocket);
 									System.IO.StreamWriter  streamWriter      = new System.IO.StreamWriter((System.IO.Stream)networkStream);
@@ -843,6 +845,7 @@ namespace Dornerex
 						workerSocket = (Socket)m_workerSocketList[ clientNumber-1 ];
 
 						if  (workerSocket != null )
+						lock ( workerSocket )  // one message at a time goes out on a socket
 						{
 							System.Net.Sockets.NetworkStream networkStream = new System.Net.Sockets.NetworkStream(workerSocket);
 							System.IO.StreamWriter  streamWriter      = new System.IO.StreamWriter((System.IO.Stream)networkStream);

@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -87,6 +88,16 @@ namespace Dornerex.Tests
                     Assert.Equal("Ann> One", Ben.NextOf(SocketCommandType.ToClient_NewChatMessage).MessageData1);
                     Assert.Equal("Ann> Two", Ben.NextOf(SocketCommandType.ToClient_NewChatMessage).MessageData1);
                     Assert.Equal(Long, Ben.NextOf(SocketCommandType.ToClient_NewChatMessage).MessageData1);
+
+                    // long broadcasts sent at the same time each reach a client whole
+                    SocketServer Server = (SocketServer)typeof(gf).GetField("LyricsMonitorServer", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                    for (int i = 0; i < 10; i++)
+                    {
+                        Server.SendMsg(SocketCommandType.ToClient_NextItemChanged, 0, sc.Command_ToCompleteXMLString(SocketCommandType.ToClient_NextItemChanged, 0, new string('a', 20000)));
+                        Server.SendMsg(SocketCommandType.ToClient_ClockChanged, 0, sc.Command_ToCompleteXMLString(SocketCommandType.ToClient_ClockChanged, 0, new string('b', 20000)));
+                    }
+                    for (int i = 0; i < 20; i++)
+                        Assert.Equal(20000, Ann.NextOf(SocketCommandType.ToClient_NextItemChanged, SocketCommandType.ToClient_ClockChanged).MessageData1.Length);
 
                     ListView Clients = new ListView();
                     Ben.Dispose();

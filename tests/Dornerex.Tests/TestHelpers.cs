@@ -87,11 +87,17 @@ namespace Dornerex.Tests
             return sc.HeaderInfo;
         }
 
-        public SocketCommand.SocketHeader NextOf(SocketCommandType Type)
+        /// <summary>
+        /// The next message of one of these types; a message that does not parse is null.
+        /// </summary>
+        public SocketCommand.SocketHeader NextOf(params SocketCommandType[] Types)
         {
             SocketCommand.SocketHeader Header;
             while ((Header = Next()) != null)
-                if (Header.Command == Type) return Header;
+            {
+                if (Array.IndexOf(Types, Header.Command) >= 0) return Header;
+                if (Header.Command == SocketCommandType.Nothing) return null;
+            }
             return null;
         }
 
