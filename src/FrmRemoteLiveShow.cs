@@ -244,12 +244,12 @@ namespace Dornerex
 				// asked to resend the current item, and its ItemChanged reply brings the IDs back in
 				// step.
 				if (CurrentRemoteItemID == NewRemoteItemID) {
-				    gf.RemoteLiveItem.MessagesFormat.ReferenceMessageString = ReferenceMessageString;
+					gf.RemoteLiveItem.MessagesFormat.ReferenceMessageString = ReferenceMessageString;
 					// A non-empty reference message is passed so the slide shows it, and both copies
 					// are cleared after drawing so it appears only once.
 					gf.ShowDBSlide(ref gf.RemoteLiveItem, ref LiveShowScreen, ReferenceMessageString != "" ? true : false, ImageTransitionControl.TransitionAction.AsStored, false, gf.RemoteLiveShowDisplayPanel);
 					ReferenceMessageString = "";
-				    gf.RemoteLiveItem.MessagesFormat.ReferenceMessageString = "";
+					gf.RemoteLiveItem.MessagesFormat.ReferenceMessageString = "";
 				} else {
 					SendMsg(SocketCommandType.ToServer_RefreshCurrentItem, 1, "");
 				}
