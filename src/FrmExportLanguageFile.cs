@@ -87,21 +87,21 @@ namespace Dornerex
 		private void ExportEnglishOnly()
 		{
 			string targetFile = Path.Combine(gf.ExtractTextDir, "english.txt");
-			int colEng = 0;
-			int colNotes = 1;
+			int colEng = (int)LanguageInterface.DataType.DefaultEnglish;
+			int colSystemOnly = (int)LanguageInterface.DataType.SystemOnly;
 			// The header holds rows 1 to 4 in the form "index, tab, value". Row 4 takes its value
 			// from uiArray row 4, and the loop may write row 4 again.
-			string TheText = "1\t" + "DorneRex".ToLower() + "\t" + "DorneRex".ToLower() +
+			string TheText = "1\tdornerex\tdornerex" +
 				"\r\n2\t4.1\t4.1\r\n3\tName of Language\tEnglish\r\n4\tTranslation By\t" +
 				gf.UiDisplay.uiArray[4,colEng] + "\r\n";
 			int TextArrayIndex=0;
 
-			// All 20000 rows are scanned. Only rows with English text and an empty notes column
-			// are written, so notes rows are left out.
+			// All 20000 rows are scanned. Only rows with English text that are not marked
+			// system-only are written.
 			for (TextArrayIndex=0; TextArrayIndex < 20000; TextArrayIndex++)
 			{
 				if (gf.UiDisplay.uiArray[TextArrayIndex, colEng] != "" &&
-					gf.UiDisplay.uiArray[TextArrayIndex, colNotes] == "")
+					gf.UiDisplay.uiArray[TextArrayIndex, colSystemOnly] == "")
 				{
 					TheText = TheText + TextArrayIndex + "\t" + gf.UiDisplay.uiArray[TextArrayIndex, colEng] + "\r\n";
 				}
@@ -115,9 +115,9 @@ namespace Dornerex
 		private void ExportLabels()
 		{
 			string targetFile = Path.Combine(gf.ExtractTextDir, "english_enum.txt");
-			int colEng = 0;
-			int colNotes = 1;
-			string TheText = "1\t" + "DorneRex".ToLower() + "\t" + "DorneRex".ToLower() +
+			int colEng = (int)LanguageInterface.DataType.DefaultEnglish;
+			int colSystemOnly = (int)LanguageInterface.DataType.SystemOnly;
+			string TheText = "1\tdornerex\tdornerex" +
 				"\r\n2\t4.1\t4.1\r\n3\tName of Language\tEnglish\r\n4\tTranslation By\t" +
 				gf.UiDisplay.uiArray[4,colEng] + "\r\n";
 			int TextArrayIndex=0;
@@ -125,7 +125,7 @@ namespace Dornerex
 			for (TextArrayIndex=0; TextArrayIndex < 20000; TextArrayIndex++)
 			{
 				if (gf.UiDisplay.uiArray[TextArrayIndex, colEng] != "" &&
-					gf.UiDisplay.uiArray[TextArrayIndex, colNotes] == "")
+					gf.UiDisplay.uiArray[TextArrayIndex, colSystemOnly] == "")
 				{
 					// The cast to ui writes each row's enum name between its index and its text.
 					TheText = TheText + TextArrayIndex + "\t" + (ui)TextArrayIndex + "\t" + gf.UiDisplay.uiArray[TextArrayIndex, colEng] + "\r\n";
@@ -140,22 +140,22 @@ namespace Dornerex
 		private void ExportCurrentLanguage()
 		{
 			string targetFile = Path.Combine(gf.ExtractTextDir, CurrentLanguageFileName);
-			int colEng = 0;
-			int colNotes = 1;
-			int colTrans = 2;
+			int colEng = (int)LanguageInterface.DataType.DefaultEnglish;
+			int colSystemOnly = (int)LanguageInterface.DataType.SystemOnly;
+			int colTrans = (int)LanguageInterface.DataType.UserDefault;
 
-			string TheText = "1\t" + "DorneRex".ToLower() + "\t" + "DorneRex".ToLower() +
+			string TheText = "1\tdornerex\tdornerex" +
 				"\r\n2\t4.1\t4.1\r\n3\tName of Language\t" + gf.SelectedLanguage + 
 				"\r\n4\tTranslation By\t" + gf.UiDisplay.uiArray[4, colTrans] + "\r\n";
 
 			int TextArrayIndex=0;
 
-			// Each row's translation is written only when column 3 is not empty; otherwise the
-			// third field is left blank.
+			// Each row's translation is written only when the row is flagged as translated;
+			// otherwise the third field is left blank.
 			for (TextArrayIndex=0; TextArrayIndex < 20000; TextArrayIndex++)
-			    if (gf.UiDisplay.uiArray[TextArrayIndex, colEng] != "" && gf.UiDisplay.uiArray[TextArrayIndex, colNotes] == "") 
+			    if (gf.UiDisplay.uiArray[TextArrayIndex, colEng] != "" && gf.UiDisplay.uiArray[TextArrayIndex, colSystemOnly] == "") 
 				    TheText = TheText + TextArrayIndex + "\t" + gf.UiDisplay.uiArray[TextArrayIndex, colEng] + "\t" + 
-					    ((gf.UiDisplay.uiArray[TextArrayIndex, 3] != "") ? gf.UiDisplay.uiArray[TextArrayIndex, colTrans] : "") + "\r\n";
+					    ((gf.UiDisplay.uiArray[TextArrayIndex, (int)LanguageInterface.DataType.DataPresent] != "") ? gf.UiDisplay.uiArray[TextArrayIndex, colTrans] : "") + "\r\n";
 			
 			gf.CreateNewFile(targetFile, gf.FileContentsType.DoubleByte, TheText);
 			gf.RunProcess(targetFile);

@@ -125,7 +125,7 @@ namespace Dornerex
             // Clear just 1st column as it is default english
             for (int i = 0; i <= 20000 - 1; i++)
             {
-                uiArray[i, 0] = "";
+                uiArray[i, (int)DataType.DefaultEnglish] = "";
             }
         }
 
@@ -157,8 +157,6 @@ namespace Dornerex
         {
             // Returns with the Name of the Language to Display
             string inString = "";
-            int count = 0;
-            int index = 0;
             string userInterfaceName = "";
             string[] inContents;
 
@@ -180,10 +178,7 @@ namespace Dornerex
                     try
                     {
                         // Break into individual lines of data
-                        inContents = inString.Split((char)'\n');
-                        // The count is the last index of the split array, limited to 20000. For
-                        // example, a file of 5 lines gives an upper bound of 4.
-                        count = (inContents.GetUpperBound(0) < 20000) ? inContents.GetUpperBound(0) : 20000;
+                        inContents = inString.Split('\n');
 
                         // Language Validity check
                         if (ExtractTranslation(inContents[0], 1).ToLower().Trim() == "dornerex")
@@ -234,7 +229,7 @@ namespace Dornerex
                     try
                     {
                         // Break into individual lines of data
-                        inContents = inString.Split((char)'\n');
+                        inContents = inString.Split('\n');
                         // The loop below runs up to this value inclusive, and the value is never
                         // more than the last line index. A file of 25000 lines stops at line
                         // 20000, and any message numbers on the lines after it are ignored.
@@ -267,13 +262,13 @@ namespace Dornerex
                                     // A translation is accepted only when the message number is
                                     // between 1 and 19999 and the row is not marked system-only.
                                     // If a number appears twice in the file, the later line wins.
-                                    if ((index > 0) && (index < 20000) && (uiArray[index, 1] == ""))
+                                    if ((index > 0) && (index < 20000) && (uiArray[index, (int)DataType.SystemOnly] == ""))
                                     {
                                         // The second field is discarded. The rest of the line,
                                         // with every tab removed, becomes the translation. For
                                         // example, "2001\tX\tTexte" stores "Texte" in row 2001.
                                         gf.ExtractOneInfo(ref inContents[i], '\t');
-                                        uiArray[index, 4] = (inContents[i]).Replace("\t", "");
+                                        uiArray[index, (int)DataType.TempStorage] = inContents[i].Replace("\t", "");
                                     }
                                 }
                             }
@@ -283,20 +278,20 @@ namespace Dornerex
                             // a language loaded earlier survives.
                             for (int i = 0; i <= 20000 - 1; i++)
                             {
-                                if (uiArray[i, 4] != "")
+                                if (uiArray[i, (int)DataType.TempStorage] != "")
                                 {
-                                    uiArray[i, 2] = uiArray[i, 4];
-                                    uiArray[i, 3] = "Y";  // flag that it has been translated
+                                    uiArray[i, (int)DataType.UserDefault] = uiArray[i, (int)DataType.TempStorage];
+                                    uiArray[i, (int)DataType.DataPresent] = "Y";  // flag that it has been translated
                                 }
                                 else
                                 {
                                     // Revert back to English.
-                                    uiArray[i, 2] = uiArray[i, 0];
+                                    uiArray[i, (int)DataType.UserDefault] = uiArray[i, (int)DataType.DefaultEnglish];
                                     // Rows with no translation are given a blank flag, even when
                                     // their English text is shown. This differs from
                                     // CopyAllEnglishToUserDefault, which sets "Y" for every
                                     // non-empty English row.
-                                    uiArray[i, 3] = "";  // flag that it has NOT been translated
+                                    uiArray[i, (int)DataType.DataPresent] = "";  // flag that it has NOT been translated
                                 }
                             }
                             return userInterfaceName;
@@ -376,7 +371,7 @@ namespace Dornerex
             for (int i = 0; i <= 20000 - 1; i++)
             {
                 uiArray[i, (int)DataType.UserDefault] = uiArray[i, (int)DataType.DefaultEnglish];
-                uiArray[i, 3] = uiArray[i, (int)DataType.DefaultEnglish] != "" ? "Y" : "";  // flag that it has been translated
+                uiArray[i, (int)DataType.DataPresent] = uiArray[i, (int)DataType.DefaultEnglish] != "" ? "Y" : "";  // flag that it has been translated
             }
         }
 
@@ -582,8 +577,7 @@ namespace Dornerex
             uiArray[281, k] = "C";
             uiArray[282, k] = "menuStrip1";
             uiArray[283, k] = "&File";
-            // A leading zero in a C# integer literal is still decimal, so 0284 is row 284.
-            uiArray[0284, k] = "&Worship Sessions...";
+            uiArray[284, k] = "&Worship Sessions...";
             uiArray[285, k] = "&PraiseBooks...";
             uiArray[286, k] = "Listing of &Selected Folder";
             uiArray[287, k] = "Recent &Edits";
@@ -770,9 +764,8 @@ namespace Dornerex
             uiArray[701, k] = "Remove Default Background";
             uiArray[702, k] = "No Default Background";
             uiArray[703, k] = "Load Session Settings from a Template";
-            // 0704 is decimal 704. Row 10154 lies in the message range but is loaded as part of
-            // this window.
-            uiArray[0704, k] = "Save Current Session Settings to a Template";
+            // Row 10154 lies in the message range but is loaded as part of this window.
+            uiArray[704, k] = "Save Current Session Settings to a Template";
             uiArray[10154, k] = "Error Saving File, please make sure you have write access and try again";
             uiArray[706, k] = "Load Individual Settings from a Template";
             uiArray[707, k] = "Save Current Individual Settings to a Template";
@@ -2793,7 +2786,7 @@ namespace Dornerex
         {
             // Any non-empty value would block translation, because the loader tests for "". "Y" is
             // the value used throughout the class.
-            uiArray[(int)Inui, 1] = "Y";
+            uiArray[(int)Inui, (int)DataType.SystemOnly] = "Y";
         }
     }
 }
