@@ -74,15 +74,16 @@ namespace Dornerex
                     DataLocPath = GetInitialConfigValue("DataLocation");
 
                     // An empty or missing DataLocation falls back to the default folder, which
-                    // line 84 then writes back.
+                    // the SetInitialConfigValue call below then writes back.
                     if ( ! (DataLocPath== ""))
                     {
                         // Checking if the folder exists otherwise the settings get saved only to memory 
                         if (Directory.Exists(DataLocPath))
                         {
-                           // When the folder is missing, no file is created here. Line 84 still
-                           // points SettingsFile at the missing folder, and the settings document
-                           // is only loaded on first access.
+                           // When the folder is missing, no file is created here. The
+                           // SetInitialConfigValue call below still points SettingsFile at the
+                           // missing folder, and the settings document is only loaded on first
+                           // access.
                            BuildSettingsFilePath(DataLocPath);
                            ValidateSettingsFile(true);
                         }
@@ -305,8 +306,8 @@ namespace Dornerex
                     {
                         XmlNode xNode;
                         xNode = xmlDoc_Settings.CreateElement(InCategoryName);
-                        // The category node is created before the re-select at line 270, which
-                        // relies on it existing.
+                        // The category node is created before the re-select below, which relies
+                        // on it existing.
                         SettingsXML.DocumentElement.AppendChild(xNode);
                     }
                 }
