@@ -165,8 +165,6 @@ namespace Dornerex
         /// </summary>
         public string Command_ToCompleteXMLString(SocketCommand.SocketHeader InHeaderInfo)
         {
-            string TempStr;
-
             try
             {
                 MemoryStream ms = new MemoryStream();
@@ -175,9 +173,9 @@ namespace Dornerex
 
                 // UTF-8 without a byte-order mark keeps the text starting exactly with SOC,
                 // "<?xml", rather than a BOM character.
-                System.Text.Encoding Nop = new System.Text.UTF8Encoding(false);
+                System.Text.Encoding Utf8NoBom = new System.Text.UTF8Encoding(false);
 
-                XmlTextWriter xtw = new XmlTextWriter(ms, Nop);
+                XmlTextWriter xtw = new XmlTextWriter(ms, Utf8NoBom);
                 xtw.Formatting = Formatting.Indented;
                 xtw.WriteStartDocument();
 
@@ -191,9 +189,7 @@ namespace Dornerex
                 xtw.Flush();
 
                 // The bytes are read before xtw.Close, while the stream is still open.
-                TempStr = System.Text.Encoding.UTF8.GetString(ms.ToArray(), 0, ms.ToArray().Length);
-
-                XMLDataString = TempStr;
+                XMLDataString = System.Text.Encoding.UTF8.GetString(ms.ToArray());
                 xtw.Close();
 
                 return XMLDataString;
@@ -298,12 +294,10 @@ namespace Dornerex
         /// </summary>
         public void LoadSocketHeader_FromXMLString(string InString)
         {
-            string xmlStr = InString;
-
             // Load XML String as XML TextReader
             try
             {
-                XmlTextReader reader = new XmlTextReader(xmlStr, XmlNodeType.Document, null);
+                XmlTextReader reader = new XmlTextReader(InString, XmlNodeType.Document, null);
                 // No resolver means DTDs and external entities in incoming text are not fetched.
                 reader.XmlResolver = null;
 
@@ -353,7 +347,7 @@ namespace Dornerex
             string elementvalue = "";
             // Only elements after the first SocketItem are read. Anything before it is skipped,
             // and reading runs on to the end of the document.
-            if (MoveToXMLItemElement(ref reader) == true)
+            if (MoveToXMLItemElement(ref reader))
             {
                 while (reader.Read())
                 {
@@ -399,14 +393,14 @@ namespace Dornerex
                     case "Command":
                         // The integer is cast without checking that it is a defined
                         // SocketCommandType value.
-                        InHeaderInfo.Command = (SocketCommandType)(gf.StringToInt(ElementValue, false));
+                        InHeaderInfo.Command = (SocketCommandType)gf.StringToInt(ElementValue, false);
                         break;
                     case "ClientNo":
                         InHeaderInfo.ClientNo = gf.StringToInt(ElementValue, false);
                         break;
                     case "ShowRunning":
                         // Accepts any casing, so "True" written by bool.ToString matches.
-                        InHeaderInfo.ShowRunning = ((ElementValue.ToLower() == "true") ? true : false);
+                        InHeaderInfo.ShowRunning = ElementValue.ToLower() == "true";
                         break;
                     case "CurSlideNo":
                         InHeaderInfo.CurSlideNo = gf.StringToInt(ElementValue, false);
