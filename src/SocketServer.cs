@@ -128,7 +128,7 @@ namespace Dornerex
 
 			try 
 			{
-				int Portnumber = Convert.ToInt32(InPort);
+				int Portnumber = InPort;
 
 				if (InPort<1 || InPort>65535)   // Port no is not valid
 				{
@@ -154,7 +154,7 @@ namespace Dornerex
 			{
 				return ip;
 			}
-			return IPAddress.Parse("127.0.0.1");
+			return IPAddress.Loopback;
 		}
 
 
@@ -302,8 +302,8 @@ namespace Dornerex
 				char[] chars = new char[iRx];
 				string szData = new string(chars, 0, theSockId.dataDecoder.GetChars(theSockId.dataBuffer, 0, iRx, chars, 0));
 
-				int StartPosition	= szData.IndexOf("<?xml");
-				int EndPosition		= szData.IndexOf("</DorneRex>");
+				int StartPosition	= szData.IndexOf(SocketCommand.SOC);
+				int EndPosition		= szData.IndexOf(SocketCommand.EOF);
 				string RemainingData = "";
 				string CompleteData = "";
 				bool MessageContinues = true;
@@ -322,8 +322,8 @@ namespace Dornerex
 						}
 						else
 						{
-							RemainingData = szData.Substring( EndPosition + "</DorneRex>".Length );
-							CompleteData = szData.Substring(StartPosition, EndPosition + "</DorneRex>".Length - StartPosition);
+							RemainingData = szData.Substring( EndPosition + SocketCommand.EOF.Length );
+							CompleteData = szData.Substring(StartPosition, EndPosition + SocketCommand.EOF.Length - StartPosition);
 							MessageContinues = ProcessReceivedString(CompleteData, ref theSockId);
 							theSockId.CompleteReceivedString = RemainingData ;
 						}
@@ -339,8 +339,8 @@ namespace Dornerex
 				{
 					if ( EndPosition >= 0 )
 					{
-						RemainingData = szData.Substring( EndPosition + "</DorneRex>".Length );
-						CompleteData = theSockId.CompleteReceivedString + szData.Remove(EndPosition) + "</DorneRex>";
+						RemainingData = szData.Substring( EndPosition + SocketCommand.EOF.Length );
+						CompleteData = theSockId.CompleteReceivedString + szData.Remove(EndPosition) + SocketCommand.EOF;
 						MessageContinues = ProcessReceivedString(CompleteData , ref theSockId);
 						theSockId.CompleteReceivedString = RemainingData ;
 					}
@@ -352,9 +352,9 @@ namespace Dornerex
 				}
 
 				// one read can hold several messages: process each complete one left over
-				while ( MessageContinues && theSockId.CompleteReceivedString.IndexOf("</DorneRex>") >= 0 )
+				while ( MessageContinues && theSockId.CompleteReceivedString.IndexOf(SocketCommand.EOF) >= 0 )
 				{
-					EndPosition = theSockId.CompleteReceivedString.IndexOf("</DorneRex>") + "</DorneRex>".Length;
+					EndPosition = theSockId.CompleteReceivedString.IndexOf(SocketCommand.EOF) + SocketCommand.EOF.Length;
 					CompleteData = theSockId.CompleteReceivedString.Substring(0, EndPosition);
 					theSockId.CompleteReceivedString = theSockId.CompleteReceivedString.Substring(EndPosition);
 					MessageContinues = ProcessReceivedString(CompleteData, ref theSockId);
@@ -372,7 +372,7 @@ namespace Dornerex
 
 			catch(SocketException se) 
 			{
-				if ( se.ErrorCode == 10054)
+				if ( se.ErrorCode == (int)SocketError.ConnectionReset)
 				{}
 				else
 				{
@@ -715,7 +715,7 @@ namespace Dornerex
 					lock ( workerSocket )  // one message at a time goes out on a socket
 					{
 						System.Net.Sockets.NetworkStream networkStream = new System.Net.Sockets.NetworkStream(workerSocket);
-						System.IO.StreamWriter  streamWriter      = new System.IO.StreamWriter((System.IO.Stream)networkStream);
+						System.IO.StreamWriter  streamWriter      = new System.IO.StreamWriter(networkStream);
 						streamWriter.Write(msg);
 						streamWriter.Flush(); 
 					}
@@ -806,7 +806,7 @@ namespace Dornerex
 								lock ( workerSocket )  // one message at a time goes out on a socket
 								{
 									System.Net.Sockets.NetworkStream networkStream = new System.Net.Sockets.NetworkStream(workerSocket);
-									System.IO.StreamWriter  streamWriter      = new System.IO.StreamWriter((System.IO.Stream)networkStream);
+									System.IO.StreamWriter  streamWriter      = new System.IO.StreamWriter(networkStream);
 									streamWriter.Write(msg);
 									streamWriter.Flush(); 
 									streamWriter.Close(); 
@@ -848,7 +848,7 @@ namespace Dornerex
 						lock ( workerSocket )  // one message at a time goes out on a socket
 						{
 							System.Net.Sockets.NetworkStream networkStream = new System.Net.Sockets.NetworkStream(workerSocket);
-							System.IO.StreamWriter  streamWriter      = new System.IO.StreamWriter((System.IO.Stream)networkStream);
+							System.IO.StreamWriter  streamWriter      = new System.IO.StreamWriter(networkStream);
 							streamWriter.Write(msg);
 							streamWriter.Flush();
 						}
