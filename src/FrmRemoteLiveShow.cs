@@ -41,16 +41,7 @@ namespace Dornerex
 			Settings();
 		}
 		public delegate void Message(int MsgCode, string MsgString);
-		private Message s;
-		public event Message OnMessage
-		{
-			add {
-				s = (Message) System.Delegate.Combine(s, value);
-			}
-			remove {
-				s = (Message) System.Delegate.Remove(s, value);
-			}
-		}
+		public event Message OnMessage;
 		private System.Threading.Thread timerThread;
 		/// <summary>
 		/// Polls every 500 ms by marshalling UpdateProgress onto the UI thread. BeginInvoke throws
@@ -59,9 +50,9 @@ namespace Dornerex
 		public void ThreadProc()
 		{
 			try {
-				MethodInvoker SomeMethod = UpdateProgress;
+				MethodInvoker DisplayProgress = UpdateProgress;
 				while (true) {
-					this.BeginInvoke(SomeMethod);
+					this.BeginInvoke(DisplayProgress);
 					System.Threading.Thread.Sleep(500);
 				}
 			} catch (System.Threading.ThreadInterruptedException) {
@@ -247,7 +238,7 @@ namespace Dornerex
 					gf.RemoteLiveItem.MessagesFormat.ReferenceMessageString = ReferenceMessageString;
 					// A non-empty reference message is passed so the slide shows it, and both copies
 					// are cleared after drawing so it appears only once.
-					gf.ShowDBSlide(ref gf.RemoteLiveItem, ref LiveShowScreen, ReferenceMessageString != "" ? true : false, ImageTransitionControl.TransitionAction.AsStored, false, gf.RemoteLiveShowDisplayPanel);
+					gf.ShowDBSlide(ref gf.RemoteLiveItem, ref LiveShowScreen, ReferenceMessageString != "", ImageTransitionControl.TransitionAction.AsStored, false, gf.RemoteLiveShowDisplayPanel);
 					ReferenceMessageString = "";
 					gf.RemoteLiveItem.MessagesFormat.ReferenceMessageString = "";
 				} else {
@@ -314,7 +305,7 @@ namespace Dornerex
         {
             // The clock is suspended unless the remote show is running and neither black nor clear
             // screen is active.
-            LiveShowScreen.SuspendClock = (RemoteShowLive && !gf.LMShowLiveBlack) && !gf.LMShowLiveClear ? false : true;
+            LiveShowScreen.SuspendClock = !(RemoteShowLive && !gf.LMShowLiveBlack && !gf.LMShowLiveClear);
         }
 
 		public void Remote_ChineseChanged(string InChineseType)
@@ -339,9 +330,9 @@ namespace Dornerex
 			// The data holds three '>'-separated numbers, read in this fixed order: black, clear,
 			// then fade for gap items. Any value above 0 means on. ExtractOneInfo consumes each
 			// value from the string.
-			gf.LMShowLiveBlack = (gf.ExtractNumericData(gf.ExtractOneInfo(ref LiveBlackClearChangedString, '>')) > 0 ? true : false);
-			gf.LMShowLiveClear = (gf.ExtractNumericData(gf.ExtractOneInfo(ref LiveBlackClearChangedString, '>')) > 0 ? true : false);
-			gf.LMGapItemUseFade = (gf.ExtractNumericData(gf.ExtractOneInfo(ref LiveBlackClearChangedString, '>')) > 0 ? true : false);
+			gf.LMShowLiveBlack = gf.ExtractNumericData(gf.ExtractOneInfo(ref LiveBlackClearChangedString, '>')) > 0;
+			gf.LMShowLiveClear = gf.ExtractNumericData(gf.ExtractOneInfo(ref LiveBlackClearChangedString, '>')) > 0;
+			gf.LMGapItemUseFade = gf.ExtractNumericData(gf.ExtractOneInfo(ref LiveBlackClearChangedString, '>')) > 0;
 			SlideChanged = true;
 		}
 
@@ -429,7 +420,7 @@ namespace Dornerex
 			gf.ReMapKeyBoard(ref KeyCode);
 			// Escape, minus, numpad minus and F12 close the window. The key is remapped first, so
 			// other keys may map onto these.
-			if (KeyCode == System.Windows.Forms.Keys.Escape | KeyCode == System.Windows.Forms.Keys.Subtract | KeyCode == System.Windows.Forms.Keys.OemMinus | KeyCode == System.Windows.Forms.Keys.F12) {
+			if (KeyCode == System.Windows.Forms.Keys.Escape || KeyCode == System.Windows.Forms.Keys.Subtract || KeyCode == System.Windows.Forms.Keys.OemMinus || KeyCode == System.Windows.Forms.Keys.F12) {
 				Remote_CloseScreen();
 			} else if (KeyCode == System.Windows.Forms.Keys.F1) {
 				ConnectToNetcast();
@@ -527,9 +518,9 @@ namespace Dornerex
                 {
                     m_pfnCallBack = new System.AsyncCallback(OnDataReceived);
                 }
-                SocketPacket d = new SocketPacket();
-                d.thisSocket = receive_clientSocket;
-                m_result = receive_clientSocket.BeginReceive(d.dataBuffer, 0, d.dataBuffer.Length, SocketFlags.None, m_pfnCallBack, d);
+                SocketPacket theSocPkt = new SocketPacket();
+                theSocPkt.thisSocket = receive_clientSocket;
+                m_result = receive_clientSocket.BeginReceive(theSocPkt.dataBuffer, 0, theSocPkt.dataBuffer.Length, SocketFlags.None, m_pfnCallBack, theSocPkt);
             }
             catch (SocketException)
             {
@@ -540,7 +531,7 @@ namespace Dornerex
         {
             try
             {
-                int code = (int)InChar;
+                int code = InChar;
                 return code.ToString();
             }
             catch
@@ -568,11 +559,11 @@ namespace Dornerex
 
                 // The packet's decoder keeps a multi-byte UTF-8 character split across two reads.
                 char[] chars = new char[iRx];
-                string getstuff = new string(chars, 0, theSockId.dataDecoder.GetChars(theSockId.dataBuffer, 0, iRx, chars, 0));
+                string szData = new string(chars, 0, theSockId.dataDecoder.GetChars(theSockId.dataBuffer, 0, iRx, chars, 0));
 
-                string AA = theSockId.CompleteReceivedString;
-                bool KeepOn = ExtractReceivedStrings(ref AA, getstuff);
-                theSockId.CompleteReceivedString = AA;
+                string StoredData = theSockId.CompleteReceivedString;
+                bool KeepOn = ExtractReceivedStrings(ref StoredData, szData);
+                theSockId.CompleteReceivedString = StoredData;
 
                 // Not posting another BeginReceive is what ends listening after a refused
                 // connection. Any exception above also ends it silently.
@@ -592,55 +583,55 @@ namespace Dornerex
         /// </summary>
         private bool ExtractReceivedStrings(ref string CurrentStoredData, string NewInComingData)
         {
-            int SS = NewInComingData.IndexOf("<?xml");
-            int EE = NewInComingData.IndexOf("</DorneRex>");
-            string BB = "";
-            string CC = "";
+            int StartPosition = NewInComingData.IndexOf(SocketCommand.SOC);
+            int EndPosition = NewInComingData.IndexOf(SocketCommand.EOF);
+            string RemainingData = "";
+            string CompleteData = "";
             bool KeepOn = true;
-            if (SS >= 0)
+            if (StartPosition >= 0)
             {
-                if (EE >= 0)
+                if (EndPosition >= 0)
                 {
                     // An end tag before a start tag closes the message already buffered. The
                     // stored text plus everything before the new "<?xml" is processed, and the new
                     // start onward becomes the buffer. Any second end tag in this chunk stays
                     // inside that buffer for the recursive pass below.
-                    if (EE < SS)
+                    if (EndPosition < StartPosition)
                     {
-                        BB = NewInComingData.Substring(SS);
-                        CC = CurrentStoredData + NewInComingData.Remove(SS);
-                        KeepOn = ProcessReceivedString(CC);
-                        CurrentStoredData = BB;
+                        RemainingData = NewInComingData.Substring(StartPosition);
+                        CompleteData = CurrentStoredData + NewInComingData.Remove(StartPosition);
+                        KeepOn = ProcessReceivedString(CompleteData);
+                        CurrentStoredData = RemainingData;
                     }
                     else
                     {
                         // Both tags are in this chunk in order, so the whole message lies in the
-                        // chunk and any stored partial data is dropped. For example, with SS = 0
-                        // and EE = 40, characters 0 to 50 are processed (40 plus the 11-character
-                        // end tag), and the rest is kept.
-                        BB = NewInComingData.Substring(EE + "</DorneRex>".Length);
-                        CC = NewInComingData.Substring(SS, (EE + "</DorneRex>".Length) - SS);
-                        KeepOn = ProcessReceivedString(CC);
-                        CurrentStoredData = BB;
+                        // chunk and any stored partial data is dropped. For example, with
+                        // StartPosition 0 and EndPosition 40, characters 0 to 50 are processed (40
+                        // plus the 11-character end tag), and the rest is kept.
+                        RemainingData = NewInComingData.Substring(EndPosition + SocketCommand.EOF.Length);
+                        CompleteData = NewInComingData.Substring(StartPosition, (EndPosition + SocketCommand.EOF.Length) - StartPosition);
+                        KeepOn = ProcessReceivedString(CompleteData);
+                        CurrentStoredData = RemainingData;
                     }
                 }
                 else
                 {
                     // A start tag with no end tag discards whatever was stored before and begins a
                     // new message from "<?xml".
-                    CurrentStoredData = NewInComingData.Substring(SS);
+                    CurrentStoredData = NewInComingData.Substring(StartPosition);
                 }
             }
             else
             {
-                if (EE >= 0)
+                if (EndPosition >= 0)
                 {
-                    BB = NewInComingData.Substring(EE + "</DorneRex>".Length);
-                    // Remove(EE) also cuts off the end tag, so it is appended again to keep the
-                    // processed text a whole document.
-                    CC = CurrentStoredData + NewInComingData.Remove(EE) + "</DorneRex>";
-                    KeepOn = ProcessReceivedString(CC);
-                    CurrentStoredData = BB;
+                    RemainingData = NewInComingData.Substring(EndPosition + SocketCommand.EOF.Length);
+                    // Remove(EndPosition) also cuts off the end tag, so it is appended again to
+                    // keep the processed text a whole document.
+                    CompleteData = CurrentStoredData + NewInComingData.Remove(EndPosition) + SocketCommand.EOF;
+                    KeepOn = ProcessReceivedString(CompleteData);
+                    CurrentStoredData = RemainingData;
                 }
                 else
                 {
@@ -652,7 +643,7 @@ namespace Dornerex
 
             // One read can carry several messages. Whatever is left is fed through again until no
             // complete end tag remains or a message stops the loop.
-            if (KeepOn && CurrentStoredData.IndexOf("</DorneRex>") >= 0)
+            if (KeepOn && CurrentStoredData.IndexOf(SocketCommand.EOF) >= 0)
             {
                 NewInComingData = CurrentStoredData;
                 CurrentStoredData = "";
@@ -673,8 +664,8 @@ namespace Dornerex
                 CurSlideNumber = SocketCmd.HeaderInfo.CurSlideNo.ToString();
                 NewRemoteItemID = SocketCmd.HeaderInfo.RemoteItemID;
                 TotalItemsOnWorshipList = SocketCmd.HeaderInfo.TotalItems;
-                string Data2 = SocketCmd.HeaderInfo.MessageData1;
-                string Data3 = SocketCmd.HeaderInfo.MessageData2;
+                string Messagedata1 = SocketCmd.HeaderInfo.MessageData1;
+                string Messagedata2 = SocketCmd.HeaderInfo.MessageData2;
                 CurTransition = SocketCmd.HeaderInfo.SlideTransition;
                 switch (SocketCmd.HeaderInfo.Command)
                 {
@@ -686,8 +677,8 @@ namespace Dornerex
 
                     case SocketCommandType.ToClient_ServerAcceptsConnection:
                         // Connection Accepted
-                        ClientID = gf.ExtractOneInfo(ref Data2,"\n"[0]);
-                        Remote_SimpleText(Data2);
+                        ClientID = gf.ExtractOneInfo(ref Messagedata1,'\n');
+                        Remote_SimpleText(Messagedata1);
 
                         // Sleeping here blocks the receive callback thread. It gives the welcome
                         // text time to show before the refresh request, and longer when the show
@@ -702,50 +693,50 @@ namespace Dornerex
 
                     case SocketCommandType.ToClient_ServerRefusedConnection:
                         // Connection Refused
-                        Remote_SimpleText(Data2);
+                        Remote_SimpleText(Messagedata1);
                         KeepRunning = false;
                         break;
 
                     case SocketCommandType.ToClient_DefaultFormatSettings:
-                        Remote_DefaultFormatChanged(Data2, Data3);
+                        Remote_DefaultFormatChanged(Messagedata1, Messagedata2);
                         break;
 
                     case SocketCommandType.ToClient_ItemChanged:
-                        // The whole message is passed, not Data2, because the item is loaded from
-                        // the full XML.
+                        // The whole message is passed, not Messagedata1, because the item is loaded
+                        // from the full XML.
                         Remote_ItemChanged(InString);
                         break;
 
                     case SocketCommandType.ToClient_SlideChanged:
-                        Remote_SlideChanged(Data2);
+                        Remote_SlideChanged(Messagedata1);
                         break;
 
                     case SocketCommandType.ToClient_ChineseChanged:
-                        Remote_ChineseChanged(Data2);
+                        Remote_ChineseChanged(Messagedata1);
                         break;
 
                     case SocketCommandType.ToClient_GeneralAlertShow:
-                        Remote_AlertChanged(Data2);
+                        Remote_AlertChanged(Messagedata1);
                         break;
 
                     case SocketCommandType.ToClient_GeneralAlertHide:
-                        Remote_StopGeneralAlert(Data2);
+                        Remote_StopGeneralAlert(Messagedata1);
                         break;
 
                     case SocketCommandType.ToClient_LiveBlackClearChanged:
-                        Remote_LiveBlackClearChanged(Data2);
+                        Remote_LiveBlackClearChanged(Messagedata1);
                         break;
 
                     case SocketCommandType.ToClient_ReferenceAlertShow:
-                        Remote_ShowReferenceAlert(Data2);
+                        Remote_ShowReferenceAlert(Messagedata1);
                         break;
 
                     case SocketCommandType.ToClient_ReferenceAlertHide:
-                        Remote_StopReferenceAlert(Data2);
+                        Remote_StopReferenceAlert(Messagedata1);
                         break;
 
                     case SocketCommandType.ToClient_EndShow:
-                        Remote_SimpleText(Data2);
+                        Remote_SimpleText(Messagedata1);
                         break;
 
                     case SocketCommandType.ToClient_ServerStopped:
@@ -753,7 +744,7 @@ namespace Dornerex
                         break;
 
                     case SocketCommandType.ToClient_ClockChanged:
-                        Remote_ClockChanged(Data2);
+                        Remote_ClockChanged(Messagedata1);
                         break;
 
                 }
@@ -815,9 +806,9 @@ namespace Dornerex
 		/// </summary>
 		private DialogResult Settings()
 		{
-			FrmRemoteLiveShowSettings FRMRLSS = new FrmRemoteLiveShowSettings();
+			FrmRemoteLiveShowSettings SettingsDialog = new FrmRemoteLiveShowSettings();
 
-			if (FRMRLSS.ShowDialog() == DialogResult.OK) {
+			if (SettingsDialog.ShowDialog() == DialogResult.OK) {
 				DisplayTextColours();
 				LoadItemForDisplay();
 				SetLyricsFonts(gf.tbLyricsMonitorSpace.Font.Name);
