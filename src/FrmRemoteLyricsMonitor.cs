@@ -346,8 +346,7 @@ namespace Dornerex {
                     splitContainer34.Orientation = Orientation.Horizontal;
                         break;
             }
-            splitContainerMain.Dock = DockStyle.
-Fill;
+            splitContainerMain.Dock = DockStyle.Fill;
             LyricsMonitorSideWindows.Dock = DockStyle.Fill;
             splitContainer12.Dock = DockStyle.Fill;
             splitContainer34.Dock = DockStyle.Fill;
@@ -442,11 +441,11 @@ Fill;
         public void SetLyricsFonts(String InFontName) {
             ScreenFontSize = gf.DisplayFontSize(gf.LMSideFontSize, this.Width, this.Height, 1, 1);
             if (ScreenFontSize < 2) ScreenFontSize=2;
-            CurrentItemLyrics.Font = new Font(InFontName, (float)ScreenFontSize, gf.tbLyricsMonitorSpace.Font.Style);
-            NextItemLyrics.Font = new Font(InFontName, (float)ScreenFontSize, gf.tbLyricsMonitorSpace.Font.Style);
+            CurrentItemLyrics.Font = new Font(InFontName, ScreenFontSize, gf.tbLyricsMonitorSpace.Font.Style);
+            NextItemLyrics.Font = new Font(InFontName, ScreenFontSize, gf.tbLyricsMonitorSpace.Font.Style);
 
-            WorshipListItems.Font = new Font(InFontName, (float)(ScreenFontSize * 8 / 9), gf.tbLyricsMonitorSpace.Font.Style);
-            LyricsChatHistory.Font = new Font(InFontName, (float)ScreenFontSize, gf.tbLyricsMonitorSpace.Font.Style);
+            WorshipListItems.Font = new Font(InFontName, ScreenFontSize * 8 / 9, gf.tbLyricsMonitorSpace.Font.Style);
+            LyricsChatHistory.Font = new Font(InFontName, ScreenFontSize, gf.tbLyricsMonitorSpace.Font.Style);
         }
 
         public void Remote_CloseScreen() {
@@ -708,7 +707,7 @@ Fill;
         }
 
         private void LoadPositions() {
-                if (gf.LMSidebar == 0 || gf.LMSidebar == 2) {
+                if (gf.LMSidebar == (int)gf.LMSidebarOption.Top || gf.LMSidebar == (int)gf.LMSidebarOption.Bottom) {
                     MainDisplaySize = splitContainerMain.Height;
                     SideWindowsMiddleSize = splitContainerMain.Width;
                     Container12Size = splitContainer12.Width;
@@ -724,7 +723,7 @@ Fill;
                 //LyricsMonitorSplitMainSidebar
                 LMSplitMainSidebar = gf.ObjToInt(gf.GetUserSettings("Monitors", "LyricsMonitorSplitMainSidebar", 700));
                 if (LMSplitMainSidebar < 1 || LMSplitMainSidebar > 1000) LMSplitMainSidebar = 700;
-                if (gf.LMSidebar == 3 || gf.LMSidebar == 2) {
+                if (gf.LMSidebar == (int)gf.LMSidebarOption.Right || gf.LMSidebar == (int)gf.LMSidebarOption.Bottom) {
                     LMSplitMainSidebar = MainDisplaySize * (1000 - LMSplitMainSidebar) / 1000;
                 } else {
                     LMSplitMainSidebar = MainDisplaySize * LMSplitMainSidebar / 1000;
@@ -755,7 +754,7 @@ Fill;
                 //now set the window display positionings
                 splitContainerMain.SplitterDistance = LMSplitMainSidebar;
 
-                LyricsMonitorSideWindows.SplitterDistance=LMSplitMainSidebarSub; ;
+                LyricsMonitorSideWindows.SplitterDistance=LMSplitMainSidebarSub;
                 splitContainer12.SplitterDistance = LMSplitCurrentItem;
                 splitContainer34.SplitterDistance = LMSplitWorshipList;
                 
@@ -766,7 +765,7 @@ Fill;
         }
         private void SavePositions() {
             if (!InitFormLoad) {
-                    if (gf.LMSidebar == 0 || gf.LMSidebar == 2) {
+                    if (gf.LMSidebar == (int)gf.LMSidebarOption.Top || gf.LMSidebar == (int)gf.LMSidebarOption.Bottom) {
 
                         MainDisplaySize = splitContainerMain.Height;
                         SideWindowsMiddleSize = splitContainerMain.Width;
@@ -780,7 +779,7 @@ Fill;
                     }
 
                     int iTmp = splitContainerMain.SplitterDistance * 1000 / MainDisplaySize;
-                    if (gf.LMSidebar == 3 || gf.LMSidebar == 2) iTmp = 1000 - iTmp;
+                    if (gf.LMSidebar == (int)gf.LMSidebarOption.Right || gf.LMSidebar == (int)gf.LMSidebarOption.Bottom) iTmp = 1000 - iTmp;
                     gf.SaveUserSettings("Monitors", "LyricsMonitorSplitMainSidebar", iTmp);
 
                     iTmp = LyricsMonitorSideWindows.SplitterDistance * 1000 / SideWindowsMiddleSize;
@@ -878,9 +877,8 @@ Fill;
                     WaitForData();
                 }
             } catch (SocketException e) {
-                string str;
-                str = "\n" + gf.GetuiUserDefault(ui.RemoteLyricsMonitor_ConnectionFailed) + "\n" + e.Message;
-                MessageBox.Show(str);
+                string FailMessage = "\n" + gf.GetuiUserDefault(ui.RemoteLyricsMonitor_ConnectionFailed) + "\n" + e.Message;
+                MessageBox.Show(FailMessage);
                 UpdateControls(false);
             }
         }
@@ -955,10 +953,10 @@ Fill;
         }
 
         private bool ExtractReceivedStrings(ref string CurrentStoredData, string NewInComingData) {
-            const string S_EndDorneRex = "</DorneRex>";
+            const string S_EndDorneRex = SocketCommand.EOF;
             //read data per Dornerex buffered strings
             //separate well defined Dornerex messages and pass them on to the program
-            int iStart = NewInComingData.IndexOf("<?xml");
+            int iStart = NewInComingData.IndexOf(SocketCommand.SOC);
             int iEnd = NewInComingData.IndexOf(S_EndDorneRex);
             string Tmp = "";
             string StoredData = "";
@@ -1013,7 +1011,7 @@ Fill;
                         SendMsg(SocketCommandType.ToServer_ClientSendConnectPassword, 1, ClientID + "\n" + gf.RemoteLMPassword.Trim());
                         break;
                     case SocketCommandType.ToClient_ServerAcceptsConnection:
-                        Remote_UpdateClientID(gf.ExtractOneInfo(ref Messagedata1, "\n"[0]));
+                        Remote_UpdateClientID(gf.ExtractOneInfo(ref Messagedata1, '\n'));
                         Remote_ChatMessage(Messagedata1);
                         System.Threading.Thread.Sleep(1500);
                         SendMsg(SocketCommandType.ToServer_RemoteScreenConnected, 1, "");
@@ -1095,7 +1093,7 @@ Fill;
         private string CharCodeToString(Char InChar) {
             string ReturnValue = "";
             try {
-                int CharCode = (int)InChar;
+                int CharCode = InChar;
                 ReturnValue = CharCode.ToString();
 
             } catch {
@@ -1123,8 +1121,8 @@ Fill;
 
 
         private DialogResult Settings() {
-            FrmRemoteLyricsMonitorSettings R = new FrmRemoteLyricsMonitorSettings();
-            if (R.ShowDialog() == DialogResult.OK) {
+            FrmRemoteLyricsMonitorSettings SettingsDialog = new FrmRemoteLyricsMonitorSettings();
+            if (SettingsDialog.ShowDialog() == DialogResult.OK) {
                 gf.Options_RLMChanged = true;
                 gf.Options_LMChanged = true;
                 Apply_LyricsSettingsChanged();
@@ -1149,7 +1147,7 @@ Fill;
         }
 
         private void textBoxChat_KeyUp(object sender, KeyEventArgs e) {
-            if (e.KeyCode == Keys.Return | e.KeyCode == Keys.Return) {
+            if (e.KeyCode == Keys.Return) {
                 SendChatMessageFromChatBox();
             }
         }
