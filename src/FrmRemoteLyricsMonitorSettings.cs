@@ -33,7 +33,7 @@ namespace Dornerex
             LMUpDownFontSize.Value = (gf.LMMainFontSize < 8) || (gf.LMMainFontSize > 100) ? 40 : gf.LMMainFontSize;
             // The factor is stored as a fraction and shown as a percentage: 0.75 shows as 75.
             // Anything outside 20..200 percent, the control's range, falls back to 75.
-            LMNotationsUpDownFontSize.Value = ((double)(gf.LMNotationFontFactor * 100) >= 20) && ((double)(gf.LMNotationFontFactor * 100) <= 200) ? (int)Math.Round(gf.LMNotationFontFactor * 100) : 75;
+            LMNotationsUpDownFontSize.Value = (gf.LMNotationFontFactor * 100 >= 20) && (gf.LMNotationFontFactor * 100 <= 200) ? (int)Math.Round(gf.LMNotationFontFactor * 100) : 75;
             LM_ShowNotations.Checked = gf.LMShowNotations;
             LM_Bold.Checked = gf.LMFontBold;
             LM_Italic.Checked = gf.LMFontItalic;
@@ -48,13 +48,13 @@ namespace Dornerex
             // the Tag values "0".."3" on the menu items.
             switch (gf.LMSidebar)
             {
-                case 0:
+                case (int)gf.LMSidebarOption.Top:
                     uiKeyLayout = LMDisplayLayout_Top.Name;
                     break;
-                case 1:
+                case (int)gf.LMSidebarOption.Left:
                     uiKeyLayout = LMDisplayLayout_Left.Name;
                     break;
-                case 2:
+                case (int)gf.LMSidebarOption.Bottom:
                     uiKeyLayout = LMDisplayLayout_Bottom.Name;
                     break;
                 default:
@@ -88,13 +88,13 @@ namespace Dornerex
 
             gf.LMMainFontSize = (int)LMUpDownFontSize.Value;
             // Inverse of the load conversion: 75 percent is saved as 0.75.
-            gf.LMNotationFontFactor = (double)(double)LMNotationsUpDownFontSize.Value / 100;
+            gf.LMNotationFontFactor = (double)LMNotationsUpDownFontSize.Value / 100;
             gf.LMFontBold = LM_Bold.Checked;
             gf.LMFontItalic = LM_Italic.Checked;
             gf.LMFontUnderline = LM_Underline.Checked;
             // Packs the style flags into bits: bold 1, italic 2, underline 4. Bold with underline
             // gives 5.
-            gf.LMFontFormat = ((gf.LMFontBold) ? 1 : 0) + ((gf.LMFontItalic) ? 1 : 0) * 2 + ((gf.LMFontUnderline) ? 1 : 0) * 4;
+            gf.LMFontFormat = (gf.LMFontBold ? 1 : 0) + (gf.LMFontItalic ? 1 : 0) * 2 + (gf.LMFontUnderline ? 1 : 0) * 4;
             gf.LMSideFontSize = (int)LMUpDownSideFontSize.Value;
             gf.LMMaxCharacters = (int)LMUpDownMaxCharacters.Value;
             // The layout button's Tag carries the selected sidebar code, so it must be updated
@@ -150,8 +150,7 @@ namespace Dornerex
         private void UnMaskPassword(string InString, bool MaskPassword)
         {
             // Temporarily Unmask the password textbox controls
-            string PasswordTag = InString;
-            switch (PasswordTag)
+            switch (InString)
             {
                 case "CAM":
                     textBoxPassword.UseSystemPasswordChar = MaskPassword;
@@ -164,28 +163,28 @@ namespace Dornerex
 
         private void btnTextColour_Click(object sender, EventArgs e)
         {
-            Color argcolor = btnLMTextColour.ForeColor;
+            Color Colour = btnLMTextColour.ForeColor;
             // The colour is held in ForeColor of each button, which is what load and save read and
             // write.
-            gf.SelectColorFromBtn(ref btnLMTextColour, ref argcolor);
+            gf.SelectColorFromBtn(ref btnLMTextColour, ref Colour);
         }
 
         private void btnHighlightColour_Click(object sender, EventArgs e)
         {
-            Color argcolor = btnLMHighlightColour.ForeColor;
-            gf.SelectColorFromBtn(ref btnLMHighlightColour, ref argcolor);
+            Color Colour = btnLMHighlightColour.ForeColor;
+            gf.SelectColorFromBtn(ref btnLMHighlightColour, ref Colour);
         }
 
         private void btnBackColour_Click(object sender, EventArgs e)
         {
-            Color argcolor = btnLMBackColour.ForeColor;
-            gf.SelectColorFromBtn(ref btnLMBackColour, ref argcolor);
+            Color Colour = btnLMBackColour.ForeColor;
+            gf.SelectColorFromBtn(ref btnLMBackColour, ref Colour);
         }
 
         private void btnLMNotationsColour_Click(object sender, EventArgs e)
         {
-            Color argcolor = btnLMNotationsColour.ForeColor;
-            gf.SelectColorFromBtn(ref btnLMNotationsColour, ref argcolor);
+            Color Colour = btnLMNotationsColour.ForeColor;
+            gf.SelectColorFromBtn(ref btnLMNotationsColour, ref Colour);
         }
 
         /// <summary>
